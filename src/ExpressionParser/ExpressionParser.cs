@@ -19,6 +19,11 @@ namespace ExpressionParser
         TT_OPERAND
     };
 
+    //An operand of an expression; the operations take and return operands
+    public interface IOperand
+    {
+    };
+
     //Logical operations supported by the operands
     public interface ILogicalOperations
     {
