@@ -26,7 +26,7 @@ public class Festa3_Player2 : MonoBehaviour
 	{
 		if (Input.GetKeyDown(KeyCode.RightArrow))
 		{
-			// On the right key, the Point4 branch clears all choices without playing a sound or
+			// On the right key, the Point4 branch clears all choices and plays PointUp without
 			// raising affection.
 			if (Festa3_Random2.Point4)
 			{
@@ -39,6 +39,7 @@ public class Festa3_Player2 : MonoBehaviour
 				Destroy (GameObject.Find ("Point6(Clone)"));
 				Festa3_Random2.Point6 = false;
 
+				PointUp.Play();
 				Festa3_Random2.timer = 0;
 			}
 
