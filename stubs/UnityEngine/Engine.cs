@@ -60,7 +60,7 @@ namespace UnityEngine
 
         /// <summary>
         /// One frame, in Unity's order: Start for new components, collisions, Update, OnDrawGizmos,
-        /// then the destroys of the frame.
+        /// the texts shown, then the destroys of the frame.
         /// </summary>
         public static void Frame()
         {
@@ -91,6 +91,7 @@ namespace UnityEngine
             hits.Clear();
             components.ForEach(c => Call(c, "Update"));
             components.ForEach(c => Call(c, "OnDrawGizmos"));
+            components.OfType<UI.Text>().ToList().ForEach(t => t.Render());
 
             foreach (Object obj in destroyed)
             {

@@ -1,20 +1,19 @@
-// Stand-in for Unity's UnityEngine.UI.Text (not Unity itself): prints its new text when it changes.
+// Stand-in for Unity's UnityEngine.UI.Text (not Unity itself): at the end of a frame, as Unity
+// renders it, it prints its text where that has changed.
 namespace UnityEngine.UI
 {
     public class Text : Component
     {
         string shown = "";
 
-        public string text
+        public string text { get; set; } = "";
+
+        internal void Render()
         {
-            get => shown;
-            set
+            if (text != shown)
             {
-                if (value != shown)
-                {
-                    shown = value;
-                    System.Console.WriteLine(gameObject.name + ": " + value);
-                }
+                shown = text;
+                System.Console.WriteLine(gameObject.name + ": " + text);
             }
         }
     }
