@@ -27,8 +27,26 @@ public class Festa3_Player : MonoBehaviour
 	{
 		if (Input.GetKeyDown(KeyCode.RightArrow))
 		{
-			// Any key picks a choice. The first matching block clears all three Point flags, so
-			// the later Point checks in the same frame cannot fire again.
+			// Any key picks a choice. The choice in the pressed direction is checked first, and the
+			// first matching block clears all three Point flags, so the later Point checks in the
+			// same frame cannot fire again.
+			if (Festa3_Random.Point3)
+			{
+				// On the right key, only the choice at x 3.5 (Point3) raises affection.
+				KoukandoScript.plusTsukumo();
+				Destroy (GameObject.Find ("Point1(Clone)"));
+				Festa3_Random.Point1 = false;
+
+				Destroy (GameObject.Find ("Point2(Clone)"));
+				Festa3_Random.Point2 = false;
+
+				Destroy (GameObject.Find ("Point3(Clone)"));
+				Festa3_Random.Point3 = false;
+
+				PointUp.Play();
+				Festa3_Random.timer = 0;
+			}
+
 			if (Festa3_Random.Point1)
 			{
 				Destroy (GameObject.Find ("Point1(Clone)"));
@@ -48,23 +66,6 @@ public class Festa3_Player : MonoBehaviour
 
 			if (Festa3_Random.Point2)
 			{
-				Destroy (GameObject.Find ("Point1(Clone)"));
-				Festa3_Random.Point1 = false;
-
-				Destroy (GameObject.Find ("Point2(Clone)"));
-				Festa3_Random.Point2 = false;
-
-				Destroy (GameObject.Find ("Point3(Clone)"));
-				Festa3_Random.Point3 = false;
-
-				PointUp.Play();
-				Festa3_Random.timer = 0;
-			}
-
-			if (Festa3_Random.Point3)
-			{
-				// On the right key, only the choice at x 3.5 (Point3) raises affection.
-				KoukandoScript.plusTsukumo();
 				Destroy (GameObject.Find ("Point1(Clone)"));
 				Festa3_Random.Point1 = false;
 
@@ -185,21 +186,6 @@ public class Festa3_Player : MonoBehaviour
 
 		if (Input.GetKeyDown(KeyCode.UpArrow))
 		{
-			if (Festa3_Random.Point1)
-			{
-				Destroy (GameObject.Find ("Point1(Clone)"));
-				Festa3_Random.Point1 = false;
-
-				Destroy (GameObject.Find ("Point2(Clone)"));
-				Festa3_Random.Point2 = false;
-
-				Destroy (GameObject.Find ("Point3(Clone)"));
-				Festa3_Random.Point3 = false;
-
-				PointUp.Play();
-				Festa3_Random.timer = 0;
-			}
-
 			if (Festa3_Random.Point2)
 			{
 				Destroy (GameObject.Find ("Point1(Clone)"));
@@ -214,6 +200,21 @@ public class Festa3_Player : MonoBehaviour
 				PointUp.Play();
 				// On the up key, only the choice at y 3.5 (Point2) raises affection.
 				KoukandoScript.plusKousaka();
+				Festa3_Random.timer = 0;
+			}
+
+			if (Festa3_Random.Point1)
+			{
+				Destroy (GameObject.Find ("Point1(Clone)"));
+				Festa3_Random.Point1 = false;
+
+				Destroy (GameObject.Find ("Point2(Clone)"));
+				Festa3_Random.Point2 = false;
+
+				Destroy (GameObject.Find ("Point3(Clone)"));
+				Festa3_Random.Point3 = false;
+
+				PointUp.Play();
 				Festa3_Random.timer = 0;
 			}
 

@@ -26,6 +26,22 @@ public class Festa3_Player2 : MonoBehaviour
 	{
 		if (Input.GetKeyDown(KeyCode.RightArrow))
 		{
+			if (Festa3_Random2.Point6)
+			{
+				Destroy (GameObject.Find ("Point4(Clone)"));
+				Festa3_Random2.Point4 = false;
+
+				Destroy (GameObject.Find ("Point5(Clone)"));
+				Festa3_Random2.Point5 = false;
+
+				Destroy (GameObject.Find ("Point6(Clone)"));
+				Festa3_Random2.Point6 = false;
+			// On the right key, only the choice at x 3.5 (Point6) raises affection.
+			KoukandoScript.plusYamazaki();
+				PointUp.Play();
+				Festa3_Random2.timer = 0;
+			}
+
 			// On the right key, the Point4 branch clears all choices and plays PointUp without
 			// raising affection.
 			if (Festa3_Random2.Point4)
@@ -56,22 +72,6 @@ public class Festa3_Player2 : MonoBehaviour
 				Destroy (GameObject.Find ("Point6(Clone)"));
 				Festa3_Random2.Point6 = false;
 
-				PointUp.Play();
-				Festa3_Random2.timer = 0;
-			}
-
-			if (Festa3_Random2.Point6)
-			{
-				Destroy (GameObject.Find ("Point4(Clone)"));
-				Festa3_Random2.Point4 = false;
-
-				Destroy (GameObject.Find ("Point5(Clone)"));
-				Festa3_Random2.Point5 = false;
-
-				Destroy (GameObject.Find ("Point6(Clone)"));
-				Festa3_Random2.Point6 = false;
-			// On the right key, only the choice at x 3.5 (Point6) raises affection.
-			KoukandoScript.plusYamazaki();
 				PointUp.Play();
 				Festa3_Random2.timer = 0;
 			}
@@ -183,21 +183,6 @@ public class Festa3_Player2 : MonoBehaviour
 
 		if (Input.GetKeyDown(KeyCode.UpArrow))
 		{
-			if (Festa3_Random2.Point4)
-			{
-				Destroy (GameObject.Find ("Point4(Clone)"));
-				Festa3_Random2.Point4 = false;
-
-				Destroy (GameObject.Find ("Point5(Clone)"));
-				Festa3_Random2.Point5 = false;
-
-				Destroy (GameObject.Find ("Point6(Clone)"));
-				Festa3_Random2.Point6 = false;
-
-				PointUp.Play();
-				Festa3_Random2.timer = 0;
-			}
-
 			if (Festa3_Random2.Point5)
 			{
 				Destroy (GameObject.Find ("Point4(Clone)"));
@@ -212,6 +197,21 @@ public class Festa3_Player2 : MonoBehaviour
 				Destroy (GameObject.Find ("Point6(Clone)"));
 				Festa3_Random2.Point6 = false;
 
+				Festa3_Random2.timer = 0;
+			}
+
+			if (Festa3_Random2.Point4)
+			{
+				Destroy (GameObject.Find ("Point4(Clone)"));
+				Festa3_Random2.Point4 = false;
+
+				Destroy (GameObject.Find ("Point5(Clone)"));
+				Festa3_Random2.Point5 = false;
+
+				Destroy (GameObject.Find ("Point6(Clone)"));
+				Festa3_Random2.Point6 = false;
+
+				PointUp.Play();
 				Festa3_Random2.timer = 0;
 			}
 
