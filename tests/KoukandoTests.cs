@@ -2,9 +2,6 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The scripts keep their state in statics, as Unity scenes do: one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 public class KoukandoTests
 {
     static readonly string[] Names = { "Kousaka", "Takanashi", "Tsukumo", "Yamazaki", "Natsume", "Ayase" };
