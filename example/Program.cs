@@ -7,14 +7,15 @@ public static class Program
 {
     public static int Main(string[] args)
     {
-        if (args.Length < 1 || Array.IndexOf(Scenes.Names, args[0]) < 0 || (args.Length > 1 && !int.TryParse(args[1], out _)))
+        int seed = 0;
+        if (args.Length < 1 || Array.IndexOf(Scenes.Names, args[0]) < 0 || (args.Length > 1 && !int.TryParse(args[1], out seed)))
         {
             Console.Error.WriteLine("usage: SCENE [SEED] < keys.txt, SCENE one of " + string.Join(", ", Scenes.Names));
             return 2;
         }
         if (args.Length > 1)
         {
-            UnityEngine.Random.InitState(int.Parse(args[1]));
+            UnityEngine.Random.InitState(seed);
         }
         Scenes.Load(args[0]);
         string line;
