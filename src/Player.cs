@@ -59,6 +59,15 @@ public class Player : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        // The flags and points are static and outlive the scene, so a replayed run resets them here.
+        ready = true;
+        go = false;
+        start = false;
+        goal = false;
+        gameOver = false;
+        point1 = 0;
+        point2 = 0;
+        point3 = 0;
     }
 
     void OnCollisionEnter(Collision col)
@@ -194,6 +203,7 @@ public class Player : MonoBehaviour
                 gameOver = true;
                 start = false;
                 changeScene = true;
+                timer = 0;
             }
 
             // Reaching x = 93 counts as the goal.
@@ -203,24 +213,25 @@ public class Player : MonoBehaviour
                 goal = true;
                 start = false;
                 changeScene = true;
-            }
-            if (changeScene)
-            {
-                timer += Time.deltaTime;
-                if (timer >= changeTime)
-                {
-                    // Points gathered in this run are added to the three affection totals before
-                    // they are saved.
-                    KoukandoScript.Natsume += point1;
-                    KoukandoScript.Kousaka += point2;
-                    KoukandoScript.Tsukumo += point3;
-                    KoukandoScript.SetKoukando();
-                    NovelSingleton.StatusManager.callJoker("wide/Yoko_ato_girl", "");
-                }
+                timer = 0;
             }
             // The position is written back once, after every check, so the forward step and the
             // Left slowdown apply together.
             transform.localPosition = pos;
+        }
+        if (changeScene)
+        {
+            if (timer >= changeTime)
+            {
+                // Points gathered in this run are added to the three affection totals before
+                // they are saved.
+                KoukandoScript.Natsume += point1;
+                KoukandoScript.Kousaka += point2;
+                KoukandoScript.Tsukumo += point3;
+                KoukandoScript.SetKoukando();
+                NovelSingleton.StatusManager.callJoker("wide/Yoko_ato_girl", "");
+                changeScene = false;
+            }
         }
     }
 

@@ -142,6 +142,11 @@ public class Yoko2_Player : MonoBehaviour
     {
 
         timer += Time.deltaTime;
+        // Until Yoko2_About sets ready, nothing has begun and the Ready countdown stays at 0.
+        if (!ready && !go && !start && !changeScene)
+        {
+            timer = 0;
+        }
 
         // Phases use one shared timer, reset at each handoff: ready lasts 4 s, go lasts 2 s, then
         // the run starts.
@@ -235,6 +240,7 @@ public class Yoko2_Player : MonoBehaviour
                 gameOver = true;
                 start = false;
                 changeScene = true;
+                timer = 0;
             }
 
             // Reaching x = 93 counts as the goal.
@@ -244,19 +250,20 @@ public class Yoko2_Player : MonoBehaviour
                 goal = true;
                 start = false;
                 changeScene = true;
-            }
-            if (changeScene)
-            {
-                timer += Time.deltaTime;
-                if (timer >= changeTime)
-                {
-                    // Affection was already raised at each pickup, so here it is only saved before
-                    // the boy's story scene is called.
-                    KoukandoScript.SetKoukando();
-                    NovelSingleton.StatusManager.callJoker("wide/Yoko_ato_boy", "");
-                }
+                timer = 0;
             }
             transform.localPosition = pos;
+        }
+        if (changeScene)
+        {
+            if (timer >= changeTime)
+            {
+                // Affection was already raised at each pickup, so here it is only saved before
+                // the boy's story scene is called.
+                KoukandoScript.SetKoukando();
+                NovelSingleton.StatusManager.callJoker("wide/Yoko_ato_boy", "");
+                changeScene = false;
+            }
         }
     }
 

@@ -139,6 +139,11 @@ public class Yoko_Player : MonoBehaviour
     {
 
         timer += Time.deltaTime;
+        // Until Yoko_About sets ready, nothing has begun and the Ready countdown stays at 0.
+        if (!ready && !go && !start && !changeScene)
+        {
+            timer = 0;
+        }
 
         // Phases use one shared timer, reset at each handoff: ready lasts 4 s, go lasts 2 s, then
         // the run starts.
@@ -237,6 +242,7 @@ public class Yoko_Player : MonoBehaviour
                 gameOver = true;
                 start = false;
                 changeScene = true;
+                timer = 0;
             }
 
             // Reaching x = 93 counts as the goal.
@@ -246,18 +252,19 @@ public class Yoko_Player : MonoBehaviour
                 goal = true;
                 start = false;
                 changeScene = true;
-            }
-            if (changeScene)
-            {
-                timer += Time.deltaTime;
-                if (timer >= changeTime)
-                {                
-                    // Affection was already raised at each pickup, so here it is only saved.
-                    KoukandoScript.SetKoukando();
-                    NovelSingleton.StatusManager.callJoker("wide/Yoko_ato_girl", "");
-                }
+                timer = 0;
             }
             transform.localPosition = pos;
+        }
+        if (changeScene)
+        {
+            if (timer >= changeTime)
+            {                
+                // Affection was already raised at each pickup, so here it is only saved.
+                KoukandoScript.SetKoukando();
+                NovelSingleton.StatusManager.callJoker("wide/Yoko_ato_girl", "");
+                changeScene = false;
+            }
         }
     }
 }

@@ -11,11 +11,19 @@ public class RunTests
         Game.Do("wait 5", "hit player point1", "hit player point2", "hit player point3");
         Assert.Equal(new[] { 0, 0, 0, 0, 0, 0 }, Game.Scores);
 
-        Game.Do("wait 30");
+        Game.Until(() => Player.goal);
+        Assert.Null(Game.Scenario);
+        Game.Do("wait 2.1");
 
         Assert.Equal("wide/Yoko_ato_girl", Game.Scenario);
         Assert.Equal(new[] { 1, 0, 1, 0, 1, 0 }, Game.Scores);
         Assert.Equal(Game.Scores, Game.Saved);
+
+        // Played again in the same session, the run starts again and adds only its own points.
+        Game.Load("Player");
+        Game.Do("wait 30");
+        Assert.Equal("wide/Yoko_ato_girl", Game.Scenario);
+        Assert.Equal(new[] { 0, 0, 0, 0, 0, 0 }, Game.Scores);
     }
 
     [Fact]
@@ -36,7 +44,10 @@ public class RunTests
     public void BoysRunRaisesAyaseAtThePickupAndEndsAtTheGoal()
     {
         Game.Load("Yoko2");
-        Game.Do("press UpArrow", "wait 7", "hit player point4", "wait 30");
+        Game.Do("press UpArrow", "wait 7", "hit player point4");
+        Game.Until(() => Yoko2_Player.goal);
+        Assert.Null(Game.Scenario);
+        Game.Do("wait 4.1");
 
         Assert.Equal("wide/Yoko_ato_boy", Game.Scenario);
         Assert.Equal(new[] { 0, 0, 0, 0, 0, 1 }, Game.Scores);
@@ -52,6 +63,17 @@ public class RunTests
 
         Assert.Equal(new[] { "Ready", "Go", "", "Goal" },
             printed.Where(l => l.StartsWith("SineText: ")).Select(l => l.Substring("SineText: ".Length)));
+    }
+
+    [Fact]
+    public void ReadyLastsItsFourSecondsHoweverLongThePanelWasRead()
+    {
+        foreach (string scene in new[] { "Yoko", "Yoko2" })
+        {
+            Game.Load(scene);
+            Game.Do("wait 6", "press UpArrow", "wait 3.5");
+            Assert.Equal("Ready", Game.Text("SineText"));
+        }
     }
 
     [Fact]
@@ -100,6 +122,8 @@ public class RunTests
         Game.Do("hit player enemy");
         Assert.False(Game.Has("HP1"));
         Assert.Equal("GameOver", Game.Text("SineText"));
+        Assert.Null(Game.Scenario);
+        Game.Do("wait 4.1");
         Assert.Equal("wide/Yoko_ato_girl", Game.Scenario);
         Assert.Equal(3, Game.Player<Yoko_Player>().DesLife.playCount);
     }
