@@ -8,7 +8,7 @@ public class Festa3_Random : MonoBehaviour
 {
 	public static AudioSource DesLife;
 	/// <summary>
-	/// HP is set to 3 only when the class is first loaded. Start does not reset it.
+	/// Three lives; Start gives them back, as the static outlives the scene.
 	/// </summary>
 	public static int HP = 3;
 	private int nextTime;
@@ -42,6 +42,7 @@ public class Festa3_Random : MonoBehaviour
 		Point3 = false;
 		timer = 0;
 		gameOver = false;
+		HP = 3;
 	}
 
 

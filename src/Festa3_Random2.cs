@@ -8,7 +8,7 @@ public class Festa3_Random2: MonoBehaviour
 {
 	public static AudioSource DesLife;
 	/// <summary>
-	/// Start does not reset HP. It starts at 3 only on class load.
+	/// Three lives; Start gives them back, as the static outlives the scene.
 	/// </summary>
 	public static int HP = 3;
 	private int nextTime;
@@ -41,6 +41,7 @@ public class Festa3_Random2: MonoBehaviour
 		Point6 = false;
 		timer = 0;
 		gameOver = false;
+		HP = 3;
 	}
 	
 	

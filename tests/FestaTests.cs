@@ -96,6 +96,14 @@ public class FestaTests
         Answer(false, () => Festa3_Random.Point1);
         Game.Until(() => !Festa3_Random.Point1);
         Assert.Equal(1, Festa3_Random.HP);
+
+        // Played again in the same session, the round has its three lives back.
+        Game.Load("Festa");
+        Game.Do("press UpArrow");
+        Answer(false, () => Festa3_Random.Right);
+        Game.Do("press LeftArrow");
+        Assert.False(Game.Has("HP3"));
+        Assert.False(Festa3_Random.gameOver);
     }
 
     [Fact]
@@ -149,5 +157,14 @@ public class FestaTests
 
         Assert.Equal("GameOver", Game.Text("TimerText"));
         Assert.Equal("wide/Festa_ato_boy", Game.Scenario);
+
+        // Played again in the same session, the round has its three lives back.
+        Game.Load("Festa2");
+        Game.Do("press UpArrow");
+        Answer(true, () => Festa3_Random2.Left);
+        Game.Do("press RightArrow");
+        Assert.False(Game.Has("HP3"));
+        Assert.True(Game.Has("HP2"));
+        Assert.False(Festa3_Random2.gameOver);
     }
 }

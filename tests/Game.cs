@@ -9,8 +9,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Plays the example's scenes as a new start of the game would: no saved keys, no scores, the
-/// Festa rounds' three lives.
+/// Plays the example's scenes as a new start of the game would: no saved keys, no scores.
 /// </summary>
 static class Game
 {
@@ -21,8 +20,6 @@ static class Game
         PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "game-tests.txt");
         File.Delete(PlayerPrefs.FilePath);
         KoukandoScript.ResetKoukando();
-        Festa3_Random.HP = 3;
-        Festa3_Random2.HP = 3;
         UnityEngine.Random.InitState(seed);
         Scenes.Load(scene);
     }
