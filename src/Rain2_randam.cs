@@ -9,8 +9,8 @@ public class Rain2_randam : MonoBehaviour {
     int maxBallCount = 5;
     private float timer;
     /// <summary>
-    /// Static and never decreased here, so spawning stops after five drops in total, and the count
-    /// is kept across scene loads.
+    /// Static and never decreased here, so spawning stops after five drops; Start sets it back to 0
+    /// for each load of the scene.
     /// </summary>
     public static int ballCount;
 
@@ -23,7 +23,7 @@ public class Rain2_randam : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-		
+        ballCount = 0;
 	}
 	
 	// Update is called once per frame
@@ -46,22 +46,20 @@ public class Rain2_randam : MonoBehaviour {
             //球を落とす方向、位置
             if (random == 1)
             {
-                // new Quaternion(0,0,0,0) is not the identity rotation; Quaternion.identity is
-                // (0,0,0,1).
-                ball = (GameObject)Instantiate(Kan, new Vector3(-2, 14, 0), new Quaternion(0, 0, 0, 0));
+                ball = (GameObject)Instantiate(Kan, new Vector3(-2, 14, 0), Quaternion.identity);
             }
 
             if (random == 2)
             {
-                ball = (GameObject)Instantiate(Pet, new Vector3(-2, 14, 0), new Quaternion(0, 0, 0, 0));
+                ball = (GameObject)Instantiate(Pet, new Vector3(-2, 14, 0), Quaternion.identity);
             }
             if (random == 3)
             {
-                ball = (GameObject)Instantiate(Moeru, new Vector3(-2, 14, 0), new Quaternion(0, 0, 0, 0));
+                ball = (GameObject)Instantiate(Moeru, new Vector3(-2, 14, 0), Quaternion.identity);
             }
             if (random == 4)
             {
-                ball = (GameObject)Instantiate(Pura, new Vector3(-2, 14, 0), new Quaternion(0, 0, 0, 0));
+                ball = (GameObject)Instantiate(Pura, new Vector3(-2, 14, 0), Quaternion.identity);
             }
 
 
