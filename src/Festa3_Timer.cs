@@ -100,12 +100,13 @@ public class Festa3_Timer : MonoBehaviour
 			TimerText.text = "Clear";
 			waitCounter += Time.deltaTime;
 
-			// After waitTimer elapses, this branch runs on every frame that follows, calling
-			// SetKoukando and callJoker each time.
+			// After waitTimer elapses, this branch calls SetKoukando and callJoker once and stops
+			// the timer.
 			if (waitCounter >= waitTimer)
 			{
 				KoukandoScript.SetKoukando ();
 				NovelSingleton.StatusManager.callJoker ("wide/Festa_ato_girl", string.Empty);
+				enabled = false;
 
 			}
 
@@ -119,6 +120,7 @@ public class Festa3_Timer : MonoBehaviour
 			{
 				KoukandoScript.SetKoukando ();
 				NovelSingleton.StatusManager.callJoker ("wide/Festa_ato_girl", string.Empty);
+				enabled = false;
 
 			}
 		}

@@ -99,11 +99,12 @@ public class Rain2_Timer : MonoBehaviour
         {
             TimerText.text = "Clear";
             waitCounter += Time.deltaTime;
-            // After the wait this runs every frame until the scene actually changes.
+            // After the wait this runs once, then the timer stops.
             if(waitCounter >= waitTimer)
             {
                 KoukandoScript.SetKoukando();//ゲームシーン遷移
                 Novel.NovelSingleton.StatusManager.callJoker("wide/Rain_ato_boy", string.Empty);
+                enabled = false;
             }
         }
         if(gameOver == true)
@@ -114,6 +115,7 @@ public class Rain2_Timer : MonoBehaviour
             {
                 KoukandoScript.SetKoukando();//ゲームシーン遷移
                 Novel.NovelSingleton.StatusManager.callJoker("wide/Rain_ato_boy", string.Empty);
+                enabled = false;
             }
         }
     }

@@ -110,12 +110,12 @@ public class Rain_Timer : MonoBehaviour
         {
             TimerText.text = "Clear";
             waitCounter += Time.deltaTime;
-            // Once the wait passes this keeps calling SetKoukando and callJoker every frame until
-            // the scene changes.
+            // Once the wait passes, SetKoukando and callJoker run once and the timer stops.
             if(waitCounter >= waitTimer)
             {
                 KoukandoScript.SetKoukando();
                 Novel.NovelSingleton.StatusManager.callJoker("wide/Rain_ato_girl", string.Empty);
+                enabled = false;
             }
         }
         if(gameOver == true)
@@ -126,6 +126,7 @@ public class Rain_Timer : MonoBehaviour
             {
                 KoukandoScript.SetKoukando();
                 Novel.NovelSingleton.StatusManager.callJoker("wide/Rain_ato_girl", string.Empty);
+                enabled = false;
             }
         }
     }

@@ -116,6 +116,7 @@ public class Valentine_Timer : MonoBehaviour
                 KoukandoScript.SetKoukando();
                 Debug.Log("scene change");
                 NovelSingleton.StatusManager.callJoker("wide/Valentine_ato_girl", "");
+                enabled = false;
             }
         }
     }

@@ -59,8 +59,8 @@ namespace UnityEngine
         public static void Hit(GameObject a, GameObject b) => hits.Add((a, b));
 
         /// <summary>
-        /// One frame, in Unity's order: Start for new components, collisions, Update, OnDrawGizmos,
-        /// the texts shown, then the destroys of the frame.
+        /// One frame, in Unity's order: Start for new components, collisions, Update of the enabled
+        /// behaviours, OnDrawGizmos, the texts shown, then the destroys of the frame.
         /// </summary>
         public static void Frame()
         {
@@ -89,7 +89,7 @@ namespace UnityEngine
                 b.components.ToList().ForEach(c => Call(c, "OnCollisionEnter", new Collision(a)));
             }
             hits.Clear();
-            components.ForEach(c => Call(c, "Update"));
+            components.Where(c => c is not MonoBehaviour { enabled: false }).ToList().ForEach(c => Call(c, "Update"));
             components.ForEach(c => Call(c, "OnDrawGizmos"));
             components.OfType<UI.Text>().ToList().ForEach(t => t.Render());
 

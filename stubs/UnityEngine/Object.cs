@@ -89,6 +89,10 @@ namespace UnityEngine
 
     public class MonoBehaviour : Component
     {
+        /// <summary>
+        /// A disabled behaviour gets no more Update calls.
+        /// </summary>
+        public bool enabled { get; set; } = true;
     }
 
     /// <summary>
