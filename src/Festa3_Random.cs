@@ -91,24 +91,24 @@ public class Festa3_Random : MonoBehaviour
 				
 				if (a == 1)
 				{
-					ball = (GameObject)Instantiate (right, new Vector3(3.5f,0,0), Quaternion.identity);
+					ball = Instantiate (right, new Vector3(3.5f,0,0), Quaternion.identity);
 					Right = true;
 				}
 				if (a == 2){
-					ball = (GameObject)Instantiate (up, new Vector3(0,3.5f,0), Quaternion.identity);
+					ball = Instantiate (up, new Vector3(0,3.5f,0), Quaternion.identity);
 					Up = true;
 				}
 				if (a == 3){
-					ball = (GameObject)Instantiate (left, new Vector3(-3.5f,0,0), Quaternion.identity);
+					ball = Instantiate (left, new Vector3(-3.5f,0,0), Quaternion.identity);
 					Left = true;
 				}
 				if (a == 4){
 					// The choices sit at z -3, at the same left, up and right spots as the arrows.
-					ball = (GameObject)Instantiate (point1, new Vector3(-3.5f,0,-3f), Quaternion.identity);
+					ball = Instantiate (point1, new Vector3(-3.5f,0,-3f), Quaternion.identity);
 					Point1 = true;
-					ball = (GameObject)Instantiate (point2, new Vector3(0,3.5f,-3f), Quaternion.identity);
+					ball = Instantiate (point2, new Vector3(0,3.5f,-3f), Quaternion.identity);
 					Point2 = true;
-					ball = (GameObject)Instantiate (point3, new Vector3(3.5f,0,-3f), Quaternion.identity);
+					ball = Instantiate (point3, new Vector3(3.5f,0,-3f), Quaternion.identity);
 					Point3 = true;
 				}
 			}

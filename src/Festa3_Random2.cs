@@ -85,23 +85,23 @@ public class Festa3_Random2: MonoBehaviour
 				
 				if (a == 1)
 				{
-					ball = (GameObject)Instantiate (right, new Vector3(3.5f,0,0), Quaternion.identity);
+					ball = Instantiate (right, new Vector3(3.5f,0,0), Quaternion.identity);
 					Right = true;
 				}
 				if (a == 2){
-					ball = (GameObject)Instantiate (up, new Vector3(0,3.5f,0), Quaternion.identity);
+					ball = Instantiate (up, new Vector3(0,3.5f,0), Quaternion.identity);
 					Up = true;
 				}
 				if (a == 3){
-					ball = (GameObject)Instantiate (left, new Vector3(-3.5f,0,0), Quaternion.identity);
+					ball = Instantiate (left, new Vector3(-3.5f,0,0), Quaternion.identity);
 					Left = true;
 				}
 				if (a == 4){
-					ball = (GameObject)Instantiate (point4, new Vector3(-3.5f,0,-3f), Quaternion.identity);
+					ball = Instantiate (point4, new Vector3(-3.5f,0,-3f), Quaternion.identity);
 					Point4 = true;
-					ball = (GameObject)Instantiate (point5, new Vector3(0,3.5f,-3f), Quaternion.identity);
+					ball = Instantiate (point5, new Vector3(0,3.5f,-3f), Quaternion.identity);
 					Point5 = true;
-					ball = (GameObject)Instantiate (point6, new Vector3(3.5f,0,-3f), Quaternion.identity);
+					ball = Instantiate (point6, new Vector3(3.5f,0,-3f), Quaternion.identity);
 					Point6 = true;
 				}
 			}

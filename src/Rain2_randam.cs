@@ -46,20 +46,20 @@ public class Rain2_randam : MonoBehaviour {
             //球を落とす方向、位置
             if (random == 1)
             {
-                ball = (GameObject)Instantiate(Kan, new Vector3(-2, 14, 0), Quaternion.identity);
+                ball = Instantiate(Kan, new Vector3(-2, 14, 0), Quaternion.identity);
             }
 
             if (random == 2)
             {
-                ball = (GameObject)Instantiate(Pet, new Vector3(-2, 14, 0), Quaternion.identity);
+                ball = Instantiate(Pet, new Vector3(-2, 14, 0), Quaternion.identity);
             }
             if (random == 3)
             {
-                ball = (GameObject)Instantiate(Moeru, new Vector3(-2, 14, 0), Quaternion.identity);
+                ball = Instantiate(Moeru, new Vector3(-2, 14, 0), Quaternion.identity);
             }
             if (random == 4)
             {
-                ball = (GameObject)Instantiate(Pura, new Vector3(-2, 14, 0), Quaternion.identity);
+                ball = Instantiate(Pura, new Vector3(-2, 14, 0), Quaternion.identity);
             }
 
 
