@@ -49,7 +49,7 @@ public class Rain2_Timer : MonoBehaviour
                 // now reaches 0 when under 1 s remains, ending the phase.
                 now = (int)readyTimer;
             }
-            if (now == 0.0)
+            if (now == 0)
             {
                 Ready = false;
                 Go = true;
@@ -66,7 +66,7 @@ public class Rain2_Timer : MonoBehaviour
                 now = (int)goTimer;
                 Debug.Log("Go " + now);
             }
-            if (now == 0.0)
+            if (now == 0)
             {
                 Ready = false;
                 Go = false;
@@ -83,7 +83,7 @@ public class Rain2_Timer : MonoBehaviour
                 TimerText.text = "Time:" + now;
             }
             // Also reached on game over, since the player sets timer to 1.
-            if (now == 0.0)
+            if (now == 0)
             {
                 Debug.Log("End");
                 // A lost round never also counts as cleared.

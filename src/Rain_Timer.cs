@@ -56,7 +56,7 @@ public class Rain_Timer : MonoBehaviour
             }
             // now starts at 0, but Ready is only set by the panel, and the branch above runs first
             // in the same frame, so now is already above 0 when this is checked.
-            if (now == 0.0)
+            if (now == 0)
             {
                 Ready = false;
                 Go = true;
@@ -75,7 +75,7 @@ public class Rain_Timer : MonoBehaviour
                 now = (int)goTimer;
                 Debug.Log("Go " + now);
             }
-            if (now == 0.0)
+            if (now == 0)
             {
                 Ready = false;
                 Go = false;
@@ -93,7 +93,7 @@ public class Rain_Timer : MonoBehaviour
             }
             // Also reached on game over, because the player sets timer to 1 and the next tick
             // drops it below 1.
-            if (now == 0.0)
+            if (now == 0)
             {
                 Debug.Log("End");
                 // A lost round must never also count as cleared, so gameOver is checked before
