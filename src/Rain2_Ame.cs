@@ -6,12 +6,12 @@ using UnityEngine;
 /// </summary>
 public class Rain2_Ame : MonoBehaviour {
     double waitingTime = 0.5;//待ち時間
-    int a = 1;
+    int nextPoint = 1;
     private float timer;
     
     public GameObject Ame;
     private float x; 
-    int b = 0;//ランダム間隔
+    int ameCount = 0;//ランダム間隔
 
 	// Use this for initialization
 	void Start () {
@@ -35,24 +35,25 @@ public class Rain2_Ame : MonoBehaviour {
                 // Reset to zero, so leftover time from a long frame is dropped.
                 timer = 0.0f;
                 float PosX = Random.Range(-8.5f, 8.5f);
-                // Example: b counts drops 1–5 as Ame, the sixth drop is a point, then b restarts.
-                if (b == 5){     //５個に１回ポイントが出現
-                    if (a == 1){
+                // Example: ameCount counts drops 1–5 as Ame, the sixth drop is a point, then
+                // ameCount restarts.
+                if (ameCount == 5){     //５個に１回ポイントが出現
+                    if (nextPoint == 1){
                         Instantiate(Point4, new Vector3(PosX, 13, 13), Quaternion.identity);
                     }
-                    if (a == 2){
+                    if (nextPoint == 2){
                         Instantiate(Point5, new Vector3(PosX, 13, 13), Quaternion.identity);
                     }
-                    if (a == 3){
+                    if (nextPoint == 3){
                         Instantiate(Point6, new Vector3(PosX, 13, 13), Quaternion.identity);
-                        // Set to 0 so the a += 1 below restores it to 1.
-                        a = 0;
+                        // Set to 0 so the nextPoint += 1 below restores it to 1.
+                        nextPoint = 0;
                     }
-                    a += 1;
-                    b = 0;
+                    nextPoint += 1;
+                    ameCount = 0;
                 }else{
                     Instantiate(Ame, new Vector3(PosX, 13, 13), Quaternion.identity);
-                    b += 1;
+                    ameCount += 1;
                 }
             }
         }

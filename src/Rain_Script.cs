@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Rain_Script : MonoBehaviour {
     double waitingTime = 0.5;//待ち時間
-    int a = 1;
+    int nextPoint = 1;
     private float timer;
     
     public GameObject Ame;
@@ -14,7 +14,7 @@ public class Rain_Script : MonoBehaviour {
     public GameObject Point2;
     public GameObject Point3;
     private float x; 
-    int b = 0;//ランダム間隔
+    int ameCount = 0;//ランダム間隔
 
 	// Use this for initialization
 	void Start () {
@@ -35,30 +35,30 @@ public class Rain_Script : MonoBehaviour {
                 // is dropped and the interval drifts slightly longer.
                 timer = 0.0f;
                 float PosX = Random.Range(-8.5f, 8.5f);
-                // With b counting hazards 0 to 4, the sixth drop is a point item. Example: drops
-                // 1–5 are Ame, drop 6 is a point, then b restarts at 0.
-                if (b == 5){     //５個に１回ポイントが出現
-                    // a cycles Point1, Point2, Point3 in order, so each point type appears once
-                    // every 18 drops.
-                    if (a == 1)
+                // With ameCount counting hazards 0 to 4, the sixth drop is a point item. Example:
+                // drops 1–5 are Ame, drop 6 is a point, then ameCount restarts at 0.
+                if (ameCount == 5){     //５個に１回ポイントが出現
+                    // nextPoint cycles Point1, Point2, Point3 in order, so each point type appears
+                    // once every 18 drops.
+                    if (nextPoint == 1)
                     {
                         Instantiate(Point1, new Vector3(PosX, 13, 13), Quaternion.identity);
                     }
-                    if (a == 2)
+                    if (nextPoint == 2)
                     {
                         Instantiate(Point2, new Vector3(PosX, 13, 13), Quaternion.identity);
                     }
-                    if (a == 3)
+                    if (nextPoint == 3)
                     {
                         Instantiate(Point3, new Vector3(PosX, 13, 13), Quaternion.identity);
-                        // Set to 0 so the a += 1 below brings it back to 1.
-                        a = 0;
+                        // Set to 0 so the nextPoint += 1 below brings it back to 1.
+                        nextPoint = 0;
                     }
-                    a += 1;
-                    b = 0;
+                    nextPoint += 1;
+                    ameCount = 0;
                 }else{
                     Instantiate(Ame, new Vector3(PosX, 13, 13), Quaternion.identity);
-                    b += 1;
+                    ameCount += 1;
                 }
             }
         }
